@@ -23,8 +23,8 @@ public class write_load : MonoBehaviour {
 	void Start () {
 		click_icon.kt_help = false;
 		string temp = Application.persistentDataPath + "/save_info.xml";
-		// The first run writes a file with all eight elements empty, so load_file finds every
-		// element it reads.
+		// The first run writes the arrays as they are, all empty, so load_file finds every element
+		// it reads.
 		if (!File.Exists (temp)) {
 						write_file ();
 				}
@@ -36,7 +36,11 @@ public class write_load : MonoBehaviour {
 	
 	void Update () {
 	}
-	void write_file(){
+	/// <summary>
+	/// Writes the current arrays, comma-joined as load_file reads them; mang_ovuong calls it when a
+	/// level is done.
+	/// </summary>
+	public static void write_file(){
 		string path=Application.persistentDataPath + "/save_info.xml";
 		StringWriter st = new StringWriter ();
 		XmlTextWriter xml = new XmlTextWriter ((TextWriter)st);
@@ -52,17 +56,17 @@ public class write_load : MonoBehaviour {
 		
 		// These element names must match those read in load_file. node["name"] returns null for a
 		// missing element, and InnerText on it then throws.
-		xml.WriteElementString("scene_5x5", string.Empty);
-		xml.WriteElementString("scene_5x6", string.Empty);
-		xml.WriteElementString("scene_6x6", string.Empty);
+		xml.WriteElementString("scene_5x5", string.Join (",", scene_5x5));
+		xml.WriteElementString("scene_5x6", string.Join (",", scene_5x6));
+		xml.WriteElementString("scene_6x6", string.Join (",", scene_6x6));
 
-		xml.WriteElementString("scene_7x7", string.Empty);
+		xml.WriteElementString("scene_7x7", string.Join (",", scene_7x7));
 		
-		xml.WriteElementString("high_scores_scene_5x5", string.Empty);
-		xml.WriteElementString("high_scores_scene_5x6", string.Empty);
-		xml.WriteElementString("high_scores_scene_6x6", string.Empty);
+		xml.WriteElementString("high_scores_scene_5x5", string.Join (",", high_scores_scene_5x5));
+		xml.WriteElementString("high_scores_scene_5x6", string.Join (",", high_scores_scene_5x6));
+		xml.WriteElementString("high_scores_scene_6x6", string.Join (",", high_scores_scene_6x6));
 		
-		xml.WriteElementString("high_scores_scene_7x7", string.Empty);
+		xml.WriteElementString("high_scores_scene_7x7", string.Join (",", high_scores_scene_7x7));
 		
 		
 		xml.WriteEndElement ();
