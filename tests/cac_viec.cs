@@ -236,5 +236,7 @@ public class cac_viec : tro_choi {
 		string gio = chu ("time");
 		lenh ("wait 5");
 		Assert.Equal (gio, chu ("time"));
+		lenh ("click ui/complete/SelectLevel");
+		Assert.True (Engine.Clickable (tim ("ui/select_level/Canvas/2/1/101")));
 	}
 }

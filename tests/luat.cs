@@ -38,7 +38,11 @@ public class luat : tro_choi {
 		for (int k = 0; k < 8; k++) {
 			string cuoi = "a_" + (3 + 2 * dh [k]) + "_" + (3 + 2 * dc [k]);
 			xep ("a_3_3", 0, cuoi, 0, "a_1_2", 1, "a_2_1", 1);
-			cat ("a_3_3", cuoi);
+			if (k % 2 == 0) {
+				cat ("a_3_3", cuoi);
+			} else {
+				lenh ("drag miengvai/mangcuc/a_3_3 miengvai/mangcuc/" + cuoi);
+			}
 			Assert.Null (o ("a_3_3").sprite);
 			Assert.Null (o (cuoi).sprite);
 		}
@@ -46,6 +50,22 @@ public class luat : tro_choi {
 		lenh ("wait 8");
 		Assert.Empty (Object.FindObjectsOfType<load_cuc> ());
 		Assert.Empty (Object.FindObjectsOfType<collider_keo> ());
+	}
+
+	[Fact]
+	public void an_end_off_the_lines_or_on_another_picture_cuts_nothing_and_an_empty_cell_clears () {
+		vao_level ("5x5", 2);
+		xep ("a_1_1", 0, "a_2_3", 0, "a_1_3", 1, "a_5_5", 1);
+		cat ("a_1_1", "a_2_3");
+		Assert.Equal ("a_2_3", click_cuc.cuc_start.name);
+		lenh ("click miengvai/mangcuc/a_1_1", "click miengvai/mangcuc/a_1_3");
+		Assert.Equal ("a_1_3", click_cuc.cuc_start.name);
+		lenh ("click miengvai/mangcuc/a_3_3");
+		Assert.Null (click_cuc.cuc_start);
+		lenh ("drag miengvai/mangcuc/a_1_1 miengvai/mangcuc/a_2_3");
+		Assert.Null (click_cuc.cuc_start);
+		Assert.All (new string[] { "a_1_1", "a_2_3", "a_1_3", "a_5_5" }, ten => Assert.NotNull (o (ten).sprite));
+		Assert.Equal (0, collider_keo.score);
 	}
 
 	[Fact]

@@ -189,7 +189,7 @@ namespace UnityEngine
 			}
 			foreach (hen h in coroutines.ToArray())
 			{
-				if (!h.mb.gameObject.activeInHierarchy)
+				if (!h.mb.alive || !h.mb.gameObject.activeInHierarchy)
 				{
 					coroutines.Remove(h);
 				}
