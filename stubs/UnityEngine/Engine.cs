@@ -379,7 +379,7 @@ namespace UnityEngine
 					g.transform.position = g.transform.position + new Vector3(0, rb.vy * Time.deltaTime, 0);
 				}
 				BoxCollider2D c = g.GetComponent<BoxCollider2D>();
-				if (c != null && c.enabled && Clickable(g))
+				if (c != null && Clickable(g))
 				{
 					hop.Add(c);
 				}
