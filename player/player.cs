@@ -67,8 +67,10 @@ public static class player {
 	}
 
 	/// <summary>
-	/// The scene, the open panels, every active text, what can be clicked, and the board: each
-	/// tile's picture, "." for an empty cell, "*" where its marker is lit, and the tutorial's hand.
+	/// The scene, the open panels, every active text, what can be clicked, the progress bars, the
+	/// levels' played marks, the music and sound switches, what the music plays, whether sound is
+	/// paused, and the board: each tile's picture, "." for an empty cell, "*" where its marker is
+	/// lit, and the tutorial's hand.
 	/// </summary>
 	public static string show () {
 		string s = "scene: " + Application.loadedLevelName + "\npanels:";
@@ -94,6 +96,25 @@ public static class player {
 			}
 		}
 		s += "\n";
+		foreach (load_lv bar in UnityEngine.Object.FindObjectsOfType<load_lv> ()) {
+			s += duong_dan (bar.transform) + ": " + bar.transform.localScale.x.ToString (CultureInfo.InvariantCulture) + "\n";
+		}
+		foreach (click_level l in UnityEngine.Object.FindObjectsOfType<click_level> ()) {
+			Sprite hinh = l.GetComponent<SpriteRenderer> ().sprite;
+			s += duong_dan (l.transform) + ": " + (hinh == null ? "." : hinh.name) + "\n";
+		}
+		foreach (btn_music m in UnityEngine.Object.FindObjectsOfType<btn_music> ()) {
+			s += duong_dan (m.transform) + ": " + (m.on.activeSelf ? "on" : "off") + "\n";
+		}
+		foreach (btn_sound m in UnityEngine.Object.FindObjectsOfType<btn_sound> ()) {
+			s += duong_dan (m.transform) + ": " + (m.on.activeSelf ? "on" : "off") + "\n";
+		}
+		GameObject nhacnen = GameObject.Find ("nhacnen");
+		if (nhacnen != null) {
+			AudioSource nhac = nhacnen.GetComponent<AudioSource> ();
+			s += "music: " + (nhac.isPlaying && nhac.clip != null ? nhac.clip.name : "off") + "\n";
+		}
+		s += "sound: " + (AudioListener.pause ? "paused" : "on") + "\n";
 		if (GameObject.Find ("miengvai/mangcuc") != null) {
 			GameObject tay = GameObject.FindGameObjectWithTag ("tay");
 			for (int i = 1; i <= mang_ovuong.sohang; i++) {

@@ -239,4 +239,23 @@ public class cac_viec : tro_choi {
 		lenh ("click ui/complete/SelectLevel");
 		Assert.True (Engine.Clickable (tim ("ui/select_level/Canvas/2/1/101")));
 	}
+
+	[Fact]
+	public void show_lists_the_bars_the_played_marks_the_switches_and_the_music () {
+		for (int i = 0; i < 37; i++) {
+			write_load.scene_5x5 [i] = "1";
+		}
+		write_load.write_file ();
+		bat_dau ();
+		lenh ("click ui/menu/play");
+		Assert.Contains ("ui/seclect/1/5x5_1/bar: 0.37\nui/seclect/1/5x5_2/bar: 0\n", player.show ());
+		lenh ("click ui/seclect/1/5x5_1", "click ui/select_level/Canvas/1/next");
+		Assert.Contains ("ui/select_level/Canvas/1/2/37: dachoiqua\nui/select_level/Canvas/1/2/38: chuachoi\n", player.show ());
+		lenh ("click ui/select_level/option_select_level", "click ui/option/music", "click ui/option/sound");
+		Assert.Contains ("ui/option/music: off\nui/option/sound: off\nmusic: off\nsound: paused\n", player.show ());
+		lenh ("click ui/option/music", "click ui/option/sound");
+		Assert.Contains ("ui/option/music: on\nui/option/sound: on\nmusic: main_music\nsound: on\n", player.show ());
+		lenh ("click ui/option/close", "click ui/select_level/Canvas/1/2/38");
+		Assert.Contains ("music: bg_music\n", player.show ());
+	}
 }
