@@ -61,8 +61,7 @@ public static class build_scene {
 	}
 
 	static void intro (string ten) {
-		GameObject nhacnen = tao ("nhacnen", null);
-		nhacnen.AddComponent<AudioSource> ();
+		GameObject nhacnen = am ("nhacnen").gameObject;
 		load_nhacnen nhac = nhacnen.AddComponent<load_nhacnen> ();
 		nhac.main_music = new AudioClip ("main_music");
 		nhac.bg_music = new AudioClip ("bg_music");
@@ -205,8 +204,9 @@ public static class build_scene {
 				for (int nhom = 1; nhom <= 2; nhom++) {
 					GameObject nhom_nut = nut (kich_thuoc [k] + "_" + nhom, capdo.transform);
 					nhom_nut.AddComponent<select_capdo> ().on = select_level;
-					tao ("bar", nhom_nut.transform).AddComponent<SpriteRenderer> ();
-					nhom_nut.transform.FindChild ("bar").gameObject.AddComponent<load_lv> ();
+					GameObject bar = tao ("bar", nhom_nut.transform);
+					bar.AddComponent<SpriteRenderer> ();
+					bar.AddComponent<load_lv> ();
 				}
 			}
 		}
