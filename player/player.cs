@@ -68,9 +68,9 @@ public static class player {
 
 	/// <summary>
 	/// The scene, the open panels, every active text, what can be clicked, the progress bars, the
-	/// levels' played marks, the music and sound switches, what the music plays, whether sound is
-	/// paused, and the board: each tile's picture, "." for an empty cell, "*" where its marker is
-	/// lit, and the tutorial's hand.
+	/// levels' played marks, the music and sound switches, what each music object plays (off when
+	/// silent), whether sound is paused, and the board: each tile's picture, "." for an empty cell,
+	/// "*" where its marker is lit, and the tutorial's hand.
 	/// </summary>
 	public static string show () {
 		string s = "scene: " + Application.loadedLevelName + "\npanels:";
@@ -109,10 +109,9 @@ public static class player {
 		foreach (btn_sound m in UnityEngine.Object.FindObjectsOfType<btn_sound> ()) {
 			s += duong_dan (m.transform) + ": " + (m.on.activeSelf ? "on" : "off") + "\n";
 		}
-		GameObject nhacnen = GameObject.Find ("nhacnen");
-		if (nhacnen != null) {
+		foreach (load_nhacnen nhacnen in UnityEngine.Object.FindObjectsOfType<load_nhacnen> ()) {
 			AudioSource nhac = nhacnen.GetComponent<AudioSource> ();
-			s += "music: " + (nhac.isPlaying && nhac.clip != null ? nhac.clip.name : "off") + "\n";
+			s += "music: " + (nhac.isPlaying && nhac.volume > 0 && nhac.clip != null ? nhac.clip.name : "off") + "\n";
 		}
 		s += "sound: " + (AudioListener.pause ? "paused" : "on") + "\n";
 		if (GameObject.Find ("miengvai/mangcuc") != null) {

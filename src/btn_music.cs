@@ -50,6 +50,7 @@ public class btn_music : MonoBehaviour
 		else
 		{
 			this.nn.GetComponent<AudioSource>().enabled = btn_music.musicPause;
+			this.nn.GetComponent<AudioSource>().volume = 1f;
 		}
 	}
 }

@@ -172,6 +172,7 @@ public class click_cuc : MonoBehaviour
         //kiểm tra nếu cả 2 sprite giống nhau thì thực hiện các hướng phím bắn đạn
         if (a.GetComponent<SpriteRenderer>().sprite == b.GetComponent<SpriteRenderer>().sprite)
         {
+            kt_enable = false;
             // b is left of the start, so the left list is walked. The same pattern repeats in each
             // case below.
             if (-5 < angle && angle < 5)//kiem tra hướng phải
@@ -179,7 +180,7 @@ public class click_cuc : MonoBehaviour
                 foreach (GameObject obj in list_xet_hang_trai)
                 {
                     // The hovered tile must be one the search reached in this direction. Otherwise
-                    // nothing lights and kt_enable keeps its previous value.
+                    // nothing lights and kt_enable stays false, so the release clears the selection.
                     if (b.name == obj.name)//xét xem điểm vừa click trùng với 1 điểm nằm ở hướng phải
                     {
                         kt_enable = true;//nếu trùng thì kt_enable =true

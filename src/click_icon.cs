@@ -126,7 +126,11 @@ public class click_icon : MonoBehaviour {
 					this.transform.parent.gameObject.SetActive (false);
 					if (seclect.gameObject.activeSelf == true) {
 						foreach (Transform child in seclect.transform) {  
-							child.gameObject.GetComponent<Collider2D>().enabled = false;
+							if (child.name == "next" || child.name == "return" || child.name == "previous") {
+								child.GetComponent<BoxCollider2D> ().size = new Vector2 (0f, 0f);
+							} else {
+								child.gameObject.GetComponent<Collider2D>().enabled = false;
+							}
 						}
 						GameObject[] abc;
 						abc = GameObject.FindGameObjectsWithTag ("capdo");
@@ -152,6 +156,7 @@ public class click_icon : MonoBehaviour {
 			{
 				// Finishing the tutorial returns to the intro instead of advancing to level 2.
 				if (Application.loadedLevelName == "level5x5" && kt_help == true && click_level.level == 1) {
+					Destroy (GameObject.Find ("nhacnen"));
 					Application.LoadLevel ("intro");
 				} else {
 					// 200 is the last level; from there the button opens the on panel instead of

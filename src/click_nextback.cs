@@ -32,13 +32,15 @@ public class click_nextback : MonoBehaviour
 		if (this.name == "back") {count-=1;}
 	
 		// Clamped to the range 1..count_max; at either end the button just pressed fades to half
-		// alpha and stops taking input.
+		// alpha and stops taking input, and the other one takes input again.
 		if (count<=1) {
 			count=1;
 			if (this.name == "back") 
 			{
 				iTween.FadeTo(this.gameObject,0.5f,0);
 				this.GetComponent<Collider2D>().enabled  = false;
+				iTween.FadeTo(next.gameObject,1f,0);
+				next.GetComponent<Collider2D>().enabled  = true;
 			}
 		}
 		else if (count >1 && count <count_max) 
@@ -55,6 +57,8 @@ public class click_nextback : MonoBehaviour
 			{
 				iTween.FadeTo(this.gameObject,0.5f,0);
 				this.GetComponent<Collider2D>().enabled  = false;
+				iTween.FadeTo(back.gameObject,1f,0);
+				back.GetComponent<Collider2D>().enabled  = true;
 			}
 		}
 

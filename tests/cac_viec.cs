@@ -142,6 +142,7 @@ public class cac_viec : tro_choi {
 		Assert.Equal ("Return", chu ("ui/complete/next_level/label"));
 		lenh ("click ui/complete/next_level");
 		Assert.Equal ("intro", Application.loadedLevelName);
+		Assert.Single (UnityEngine.Object.FindObjectsOfType<load_nhacnen> ());
 	}
 
 	[Fact]
@@ -175,9 +176,13 @@ public class cac_viec : tro_choi {
 		Assert.True (nhac.enabled);
 		lenh ("click ui/option/sound");
 		Assert.True (AudioListener.pause);
-		lenh ("click ui/option/sound", "click ui/option/close");
+		lenh ("click ui/option/sound", "click ui/option/music", "click ui/option/close");
 		Assert.False (AudioListener.pause);
 		vao_level ("5x5", 2);
+		// The level starts with the music off; switched on, it is heard again.
+		lenh ("click thanhdk/option_level", "click ui/option/music", "click ui/option/close");
+		Assert.True (nhac.isPlaying);
+		Assert.Equal (1f, nhac.volume);
 		cat (mang_ovuong.huongdan [0], mang_ovuong.huongdan [1]);
 		string[] truoc = mang_ovuong.list_ocuc.Cast<GameObject> ().Select (g => g == null || g.GetComponent<SpriteRenderer> ().sprite == null ? "." : g.GetComponent<SpriteRenderer> ().sprite.name).ToArray ();
 		lenh ("click thanhdk/style");
