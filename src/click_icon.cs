@@ -132,10 +132,10 @@ public class click_icon : MonoBehaviour {
 								child.gameObject.GetComponent<Collider2D>().enabled = false;
 							}
 						}
-						GameObject[] abc;
-						abc = GameObject.FindGameObjectsWithTag ("capdo");
+						GameObject[] capdo;
+						capdo = GameObject.FindGameObjectsWithTag ("capdo");
 
-						foreach (var i in abc) {
+						foreach (var i in capdo) {
 							foreach (Transform child in i.transform) {  
 								child.gameObject.GetComponent<Collider2D>().enabled = false;
 							}
@@ -218,10 +218,10 @@ public class click_icon : MonoBehaviour {
 				off_Collider();
 				on.gameObject.SetActive (true);
 
-				GameObject[] abc;
-				abc = GameObject.FindGameObjectsWithTag ("capdo");
+				GameObject[] capdo;
+				capdo = GameObject.FindGameObjectsWithTag ("capdo");
 
-				foreach (var i in abc) {
+				foreach (var i in capdo) {
 					foreach (Transform child in i.transform) {  
 						child.gameObject.GetComponent<Collider2D>().enabled = false;
 					}
@@ -249,10 +249,10 @@ public class click_icon : MonoBehaviour {
 							foreach (Transform child in seclect.transform) {  
 								child.gameObject.GetComponent<Collider2D>().enabled = true;
 							}
-							GameObject[] abc;
-							abc = GameObject.FindGameObjectsWithTag ("capdo");
+							GameObject[] capdo;
+							capdo = GameObject.FindGameObjectsWithTag ("capdo");
 
-							foreach (var i in abc) {
+							foreach (var i in capdo) {
 								foreach (Transform child in i.transform) {  
 									child.gameObject.GetComponent<Collider2D>().enabled = true;
 								}
@@ -277,10 +277,10 @@ public class click_icon : MonoBehaviour {
 							child.GetComponent<Collider2D>().enabled = true;
 						}
 					}
-					GameObject[] abc;
-					abc = GameObject.FindGameObjectsWithTag ("capdo");
+					GameObject[] capdo;
+					capdo = GameObject.FindGameObjectsWithTag ("capdo");
 
-					foreach (var i in abc) {
+					foreach (var i in capdo) {
 						foreach (Transform child in i.transform) {  
 							child.gameObject.GetComponent<Collider2D>().enabled = true;
 						}
@@ -292,10 +292,10 @@ public class click_icon : MonoBehaviour {
 						child.gameObject.GetComponent<Collider2D>().enabled = true;
 					}
 				}
-				GameObject[] abc1;
-				abc1 = GameObject.FindGameObjectsWithTag ("capdo");
+				GameObject[] cac_capdo;
+				cac_capdo = GameObject.FindGameObjectsWithTag ("capdo");
 
-				foreach (var i in abc1) {
+				foreach (var i in cac_capdo) {
 					foreach (Transform child in i.transform) {  
 						child.gameObject.GetComponent<Collider2D>().enabled = true;
 					}

@@ -64,9 +64,9 @@ public class click_nextback : MonoBehaviour
 
 		// Shows only the child of bang whose name matches the page, so pages are named "1", "2",
 		// and so on.
-		Transform player = GameObject.Find("HighScore").transform.FindChild("bang").transform;
+		Transform bang = GameObject.Find("HighScore").transform.FindChild("bang").transform;
 		
-		foreach (Transform child in player)
+		foreach (Transform child in bang)
 		{  
 			if(child.name==count.ToString())
 			{

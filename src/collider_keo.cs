@@ -10,7 +10,7 @@ public class collider_keo : MonoBehaviour {
 
 	public Vector3 toado_old;
 	public	int dem;
-	public GameObject abc;
+	public GameObject cuc_roi;
 	public	static	int obj_count;
 	public	string obj_name;
 	public List<GameObject> cat_cuc = new List<GameObject>{};
@@ -46,7 +46,7 @@ public class collider_keo : MonoBehaviour {
 	{
 		if (other.name == obj_name) {
 			this.gameObject.GetComponent<AudioSource>().Play();
-			abc = other.gameObject;
+			cuc_roi = other.gameObject;
 
 			other.gameObject.GetComponent<Collider2D> ().enabled = false;
 			this.GetComponent<Animator> ().Play("keocat");
@@ -63,11 +63,11 @@ public class collider_keo : MonoBehaviour {
 	
 		yield return new WaitForSeconds (t);
 		this.GetComponent<Animator> ().Play("dungyen");
-		abc.GetComponent<Rigidbody2D> ().gravityScale = 1;
-		abc.gameObject.GetComponent<Animator>().Play ("cuc_roi");
+		cuc_roi.GetComponent<Rigidbody2D> ().gravityScale = 1;
+		cuc_roi.gameObject.GetComponent<Animator>().Play ("cuc_roi");
 		
 
-		abc.GetComponent<load_cuc>().kt = true;
+		cuc_roi.GetComponent<load_cuc>().kt = true;
 		// After the last piece it returns home and is destroyed 1 s later, matching the 1 s move.
 		if (dem == cat_cuc.Count-1) {
 			iTween.MoveTo (this.gameObject, toado_old, 1f);

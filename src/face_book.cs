@@ -11,7 +11,7 @@ public class face_book : MonoBehaviour {
 	void Update () {
 		}
 
-	IEnumerator abc()
+	IEnumerator chemtre()
 	{
 		iTween.ScaleFrom (this.gameObject,new Vector3(0.5f,0.5f,0),0.2f);
 		// The wait matches the 0.2 s press-scale so the animation plays before the browser opens.
@@ -20,6 +20,6 @@ public class face_book : MonoBehaviour {
 	}
 	void OnMouseDown()
 	{
-		StartCoroutine (abc());
+		StartCoroutine (chemtre());
 	}
 }

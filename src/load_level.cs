@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// the chosen level.
 /// </summary>
 public class load_level : MonoBehaviour {
-	public GameObject[] abc;
+	public GameObject[] level_name;
 	public GameObject[] level_nb;
 	public Sprite img_dachoiqua;
 	public Sprite img_chuachoi;
@@ -19,7 +19,7 @@ public class load_level : MonoBehaviour {
 		kt = true;
 		// The tagged objects are collected once in Awake, so objects created or activated later
 		// are not included.
-		abc = GameObject.FindGameObjectsWithTag ("level_name");
+		level_name = GameObject.FindGameObjectsWithTag ("level_name");
 		level_nb = GameObject.FindGameObjectsWithTag ("level1");
 
 		
@@ -68,7 +68,7 @@ public class load_level : MonoBehaviour {
 
 			}
 
-			foreach (GameObject obj in abc) {
+			foreach (GameObject obj in level_name) {
 				// Only objects whose names equal select_capdo.level are shown; with no match, all
 				// are hidden.
 				if (obj.name == select_capdo.level) {

@@ -13,7 +13,7 @@ public class rategame : MonoBehaviour {
 	void Update () {
 		
 	}
-	IEnumerator abc(){
+	IEnumerator chemtre(){
 		iTween.ScaleFrom (this.gameObject, new Vector3 (0.5f, 0.5f, 0), 0.2f);
 		// The wait matches the 0.2 s press animation before the store page opens and leaves the
 		// app.
@@ -21,6 +21,6 @@ public class rategame : MonoBehaviour {
 		Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.ScissorsButtonCutter"); 
 	}
 	void OnMouseDown(){
-		StartCoroutine (abc ());
+		StartCoroutine (chemtre ());
 	}
 }
