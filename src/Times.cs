@@ -38,7 +38,7 @@ public class Times : MonoBehaviour
 		{
 			Times.g = this.giay.ToString() + "'";
 		}
-		base.gameObject.GetComponent<Text>().text = Times.p.ToString() + ":" + Times.g.ToString();
+		base.gameObject.GetComponent<Text>().text = Times.p + ":" + Times.g;
 	}
 
 	private void Update()
@@ -64,7 +64,7 @@ public class Times : MonoBehaviour
 			{
 				Times.g = this.giay.ToString() + "'";
 			}
-			base.gameObject.GetComponent<Text>().text = Times.p.ToString() + ":" + Times.g.ToString();
+			base.gameObject.GetComponent<Text>().text = Times.p + ":" + Times.g;
 		}
 	}
 }

@@ -8,7 +8,6 @@ public class chaynhac_button : MonoBehaviour
 	private void OnMouseDown()
 	{
 		// Looked up by name on each click. It needs an object named nhacnut.
-		GameObject gameObject = GameObject.Find("nhacnut");
-		gameObject.gameObject.GetComponent<AudioSource>().Play();
+		GameObject.Find("nhacnut").GetComponent<AudioSource>().Play();
 	}
 }

@@ -163,9 +163,6 @@ public class click_cuc : MonoBehaviour
     /// </summary>
     void check_sprite(GameObject a, GameObject b)//kiem tra object có sprite giống hay khác nhau
     {
-        float gocx = a.transform.position.x - b.transform.position.x;
-        float gocy = a.transform.position.y - b.transform.position.y;
-
         Vector3 vecto = a.transform.position - b.transform.position;
         float angle = Mathf.Atan2(vecto.y, vecto.x) * Mathf.Rad2Deg;//cong thuc tinh goc hợp từ 2 vector
 

@@ -16,12 +16,11 @@ public class load_cuc : MonoBehaviour {
 		phantu = count;
 	
 	}
-	void aaaa(){
+	void xoa(){
 		Destroy (gameObject);
 	}
-	void aaa(){
-		GameObject eff = GameObject.Find ("ground" + phantu.ToString ());
-		(eff.gameObject.GetComponent<AudioSource> ()).Play ();
+	void chaynhac(){
+		GameObject.Find ("ground" + phantu.ToString ()).GetComponent<AudioSource> ().Play ();
 	}
 
 	// Update is called once per frame
@@ -30,8 +29,8 @@ public class load_cuc : MonoBehaviour {
 			kt = false;
 			// Plays the ground sound at 2 seconds, then destroys the piece at 3, so the sound
 			// plays before removal.
-			Invoke ("aaaa", 3);
-			Invoke ("aaa", 2);
+			Invoke ("xoa", 3);
+			Invoke ("chaynhac", 2);
 		}
 
 

@@ -22,14 +22,14 @@ public class write_load : MonoBehaviour {
 	public static string[] high_scores_scene_7x7=new string[10];
 	void Start () {
 		click_icon.kt_help = false;
-		string temp = Application.persistentDataPath + "/save_info.xml";
+		string path = Application.persistentDataPath + "/save_info.xml";
 		// The first run writes the arrays as they are, all empty, so load_file finds every element
 		// it reads.
-		if (!File.Exists (temp)) {
+		if (!File.Exists (path)) {
 						write_file ();
 				}
 
-		if (File.Exists (temp)) {
+		if (File.Exists (path)) {
 			load_file();
 		}
 	}
@@ -43,7 +43,7 @@ public class write_load : MonoBehaviour {
 	public static void write_file(){
 		string path=Application.persistentDataPath + "/save_info.xml";
 		StringWriter st = new StringWriter ();
-		XmlTextWriter xml = new XmlTextWriter ((TextWriter)st);
+		XmlTextWriter xml = new XmlTextWriter (st);
 		
 		xml.Formatting = Formatting.Indented;
 		
@@ -87,8 +87,7 @@ public class write_load : MonoBehaviour {
 		{
 			doc.Load (path); 
 		}
-		XmlNodeList resultNode = null;
-		resultNode = doc.GetElementsByTagName ("info");
+		XmlNodeList resultNode = doc.GetElementsByTagName ("info");
 		
 		// write_file creates a single info element, so this loop body runs once for that file.
 		foreach (XmlNode node in resultNode)
